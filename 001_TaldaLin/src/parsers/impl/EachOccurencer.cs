@@ -1,0 +1,56 @@
+using System;
+using TaldaLin;
+
+namespace TaldaLin.parsers.impl
+{
+    /// <summary>
+    /// Runs its processors on every text section between BeginToken and EndToken, left to right.
+    /// </summary>
+    public class EachOccurencer : AParser
+    {
+        public string BeginToken;
+        public string EndToken;
+
+        public override void Parse(IContext context)
+        {
+            int indexOfOpeningToken = 0;
+            int indexOfClosingToken = 0;
+            // The search resumes just after the last begin token, so sections may overlap when the
+            // end token is missing.
+            while ((indexOfOpeningToken = context.Data.IndexOf(BeginToken,indexOfOpeningToken)) > -1)
+            {   
+                indexOfOpeningToken = indexOfOpeningToken + BeginToken.Length;
+				indexOfClosingToken = context.Data.IndexOf( EndToken, indexOfOpeningToken);
+				if (indexOfClosingToken == -1)
+				{
+					// With no end token the section runs to the end of the data but leaves off the
+					// last character.
+					indexOfClosingToken = context.Data.Length -1;
+				}
+                Context rc = new Context();
+                rc.Object = context.Object;
+                rc.Data = context.Data.Substring(indexOfOpeningToken,
+                                                indexOfClosingToken - indexOfOpeningToken);
+
+
+                // All processors share one context per section, so a transformer's output reaches
+                // the later parsers.
+                foreach(IProcessor processor in this.Processors)
+                {
+                    if(processor is TaldaLin.transformers.ITransformer)
+                    {
+                        TaldaLin.transformers.ITransformer transformer = 
+                                        (TaldaLin.transformers.ITransformer)processor;
+                        rc.Data = transformer.Trandform(rc.Data);
+                    }
+                    if(processor is IParser)
+                    {
+                        IParser parser = (IParser)processor;
+                        parser.Parse(rc);
+                    }
+                }
+
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace TaldaLin.transformers.impl
+{
+    /// <summary>
+    /// Replaces every exact, case-sensitive occurrence of SearchString with ReplaceString.
+    /// </summary>
+    public class Replacer : ITransformer
+    {
+        public string SearchString;
+        public string ReplaceString;
+        public int argument = -1;
+        public int Argument
+        {
+            get { return argument; }
+            set { argument = value; }
+        }
+
+        public string Trandform(string source)
+        {
+            // Throws when SearchString is null or empty.
+            string rc = source.Replace(SearchString, ReplaceString);
+            return rc;
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using TaldaLin;
+using TaldaLin.parsers;
+
+namespace BrabeTra
+{
+	public class StatusParser
+	{
+		public static IList<Computer> GetComputers(string url, string Login, string Password)
+		{
+			List<Computer> computers = new List<Computer>();
+			WebClient client = new System.Net.WebClient();
+			String html = null;
+			try
+			{
+				try
+				{
+					html = client.DownloadString(url);
+				}
+				catch (WebException ex)
+				{
+					// A refused connection skips the credential retry and ends up as
+					// "%CantOpenUrl%" from the outer catch.
+					if (ex.Status == WebExceptionStatus.ConnectFailure)
+					{
+						throw ex;
+					}
+					else if (ex.Status == WebExceptionStatus.ProtocolError)
+					{
+						// One retry with credentials after a ProtocolError; other errors leave
+						// html null and parsing still runs.
+						client.Credentials = new NetworkCredential(Login, Password);
+
+						html = client.DownloadString(url);
+					}
+				}
+			}
+			catch
+			{
+				throw new Exception("%CantOpenUrl%");
+			}
+
+			IContext context = new Context();
+			context.Data = html;
+
+			AParser parser = ParserFactory.GetInstance("status");
+			parser.Parse(context);
+
+			List<object> list = (List<object>)context.Object;
+			foreach (Object obj in list)
+			{
+				try
+				{
+					computers.Add((Computer)obj);
+				}
+				catch (Exception)
+				{
+				}
+			}
+
+			// Sorted by Host with Computer.Comparer, so results are ordered by host name.
+			computers.Sort(new Computer.Comparer());
+
+			return computers;
+		}
+	}
+}
