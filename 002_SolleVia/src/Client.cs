@@ -44,8 +44,11 @@ namespace SolleVia
             Instance = this;
         }
 
+        private bool Quitting;
+
         private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Quitting = true;
             notifyIcon.Visible = false;
             Application.Exit();
         }
@@ -346,10 +349,14 @@ namespace SolleVia
 
         /// <summary>
         /// Closing the window only hides it to the tray. Quitting is done through the menu, which
-        /// also hides the tray icon so it does not stay behind.
+        /// also hides the tray icon so it does not stay behind, and lets the close through.
         /// </summary>
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
+            if (Quitting)
+            {
+                return;
+            }
             e.Cancel = true;
             this.PreviousState = this.WindowState;
             this.WindowState = FormWindowState.Minimized;

@@ -4,18 +4,21 @@ namespace BrabeTra
 {
 	public class NagiosUrlUtil
 	{
+		private static List<string> recentlyOpenUrls = new List<string>();
+
 		public static void AddRecentlyOpenUrl(string p)
 		{
+			recentlyOpenUrls.Remove(p);
+			recentlyOpenUrls.Insert(0, p);
 		}
 		
 		/// <summary>
-		/// Always returns a single fixed URL; AddRecentlyOpenUrl stores nothing.
+		/// The URLs given to AddRecentlyOpenUrl, most recent first, each once.
 		/// </summary>
 		public static IList<string> GetRecentlyOpenUrls()
 		{
 		
-			IList<string> urls = new List<string>();
-			urls.Add("http://monitor.example/cgi-bin/nagios2/statusmap.cgi?host=all");
+			IList<string> urls = new List<string>(recentlyOpenUrls);
 			return urls;
 		}
 	}

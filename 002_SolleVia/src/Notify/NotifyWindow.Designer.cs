@@ -63,7 +63,6 @@ namespace SolleVia.Notify
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "NotifyWindow";
-			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
