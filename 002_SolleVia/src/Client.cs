@@ -173,7 +173,7 @@ namespace SolleVia
             try
             {
                 // An invalid language setting leaves the default culture in place.
-                Application.CurrentCulture = new System.Globalization.CultureInfo(Properties.Settings.Default.Language);
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(Properties.Settings.Default.Language);
             }
             catch
             {
@@ -384,10 +384,12 @@ namespace SolleVia
             flow.Refresh();
 
             String zoomText = zoom + "%";
-            // Text is written back only when it differs, to avoid raising TextChanged again.
+            // Text is written back only when it differs, to avoid raising TextChanged again. The
+            // "%" is left selected, so typing on replaces it rather than adding digits after it.
             if (zoomComboBox.Text != zoomText)
             {
                 zoomComboBox.Text = zoomText;
+                zoomComboBox.Select(zoomText.Length - 1, 1);
             }
         }
 
@@ -429,7 +431,8 @@ namespace SolleVia
 
         private void notifyIcon_DoubleClick(object sender, EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized)
+            // A window hidden to the tray may not report itself minimized, so hidden counts too.
+            if (this.WindowState == FormWindowState.Minimized || !this.Visible)
             {
                 ShowApp();
             }
@@ -599,7 +602,7 @@ namespace SolleVia
         {
             String layout = BaseUrl.Replace("/", "").Replace(":", "").Replace(".", "") + ".xml";
 
-            layout = "layouts\\" + layout;
+            layout = Path.Combine("layouts", layout);
             return layout;
         }
 

@@ -40,7 +40,7 @@ namespace SolleVia
 			string language = settings.Language;
 			// An empty stored language falls back to the system culture's two-letter code.
 			if (language == "")
-				language = Application.CurrentCulture.TwoLetterISOLanguageName;
+				language = System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
 
 			// Codes other than "fr" and "en" match no case, so the language keeps its default, fr.
 			switch (language)
@@ -93,7 +93,7 @@ namespace SolleVia
 					case "Language": 
 						property.PropertyValue = this.language.ToString(); 
 						// The culture is built from the enum name, which is a valid culture code.
-						Application.CurrentCulture = new CultureInfo(this.language.ToString()); 
+						System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(this.language.ToString()); 
 						break;
 				}
 			}

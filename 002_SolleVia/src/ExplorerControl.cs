@@ -54,6 +54,7 @@ namespace SolleVia
                 if (((Computer)node.Tag).Host == computer.Host)
                 {
                     hostsTreeView.SelectedNode = node;
+                    ShowServices((Computer)node.Tag);
                 }
             }
         }

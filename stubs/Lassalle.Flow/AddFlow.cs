@@ -352,7 +352,7 @@ namespace Lassalle.Flow
                 right = Math.Max(right, node.Location.X + node.Size.Width);
                 bottom = Math.Max(bottom, node.Location.Y + node.Size.Height);
             }
-            Size extent = new Size((int)((right + 10) * Zoom.X), (int)((bottom + 10) * Zoom.Y));
+            Size extent = new Size((int)(right * Zoom.X), (int)(bottom * Zoom.Y));
             if (AutoScrollMinSize != extent)
             {
                 AutoScrollMinSize = extent;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -14,13 +15,13 @@ namespace SolleVia.Utils
     /// </summary>
     public class LayoutUtil
     {
-        private const float Margin = 10;
         private const float Spacing = 20;
         private const float RowSpacing = 40;
 
         /// <summary>
         /// Moves the Nagios node and each host's node to the x, y saved for it; hosts that the file
-        /// does not name keep their place. The numbers are read in the culture they were written in.
+        /// does not name keep their place. The client writes the numbers in the current culture, so
+        /// a decimal comma is read as a point.
         /// </summary>
         public static void ApplySavedLayout(string path, IList<Computer> computers, Node nagiosNode)
         {
@@ -31,7 +32,7 @@ namespace SolleVia.Utils
             }
             foreach (XmlElement element in document.DocumentElement.ChildNodes.OfType<XmlElement>())
             {
-                PointF location = new PointF(float.Parse(element.GetAttribute("x")), float.Parse(element.GetAttribute("y")));
+                PointF location = new PointF(ReadNumber(element, "x"), ReadNumber(element, "y"));
                 if (element.Name == "nagiosNode")
                 {
                     nagiosNode.Location = location;
@@ -73,10 +74,10 @@ namespace SolleVia.Utils
             }
 
             float width = rows.Max(RowWidth);
-            float y = Margin;
+            float y = 0;
             foreach (List<Node> line in rows)
             {
-                float x = Margin + (width - RowWidth(line)) / 2;
+                float x = (width - RowWidth(line)) / 2;
                 foreach (Node node in line)
                 {
                     node.Location = new PointF(x, y);
@@ -84,6 +85,11 @@ namespace SolleVia.Utils
                 }
                 y += line.Max(node => node.Size.Height) + RowSpacing;
             }
+        }
+
+        private static float ReadNumber(XmlElement element, string name)
+        {
+            return float.Parse(element.GetAttribute(name).Replace(',', '.'), CultureInfo.InvariantCulture);
         }
 
         private static float RowWidth(List<Node> row)
