@@ -74,7 +74,6 @@ namespace Lassalle.Flow
         public Color TextColor { get; set; } = Color.Black;
         public AttachmentStyle AttachmentStyle { get; set; }
         public LinkCollection OutLinks { get; }
-        internal List<Link> InLinks = new List<Link>();
 
         public PointF Location
         {
@@ -156,7 +155,6 @@ namespace Lassalle.Flow
             link.Org = owner;
             link.Dst = dst;
             Links.Add(link);
-            dst.InLinks.Add(link);
             if (owner.Flow != null)
             {
                 owner.Flow.Items.Add(link);
@@ -193,13 +191,6 @@ namespace Lassalle.Flow
             flow.Invalidate();
         }
 
-        protected override void RemoveItem(int index)
-        {
-            Detach(this[index]);
-            base.RemoveItem(index);
-            flow.Invalidate();
-        }
-
         protected override void ClearItems()
         {
             foreach (Item item in this)
@@ -218,7 +209,6 @@ namespace Lassalle.Flow
             if (link != null)
             {
                 link.Org.OutLinks.Links.Remove(link);
-                link.Dst.InLinks.Remove(link);
             }
         }
     }
