@@ -209,15 +209,30 @@ namespace NagiosMap.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Assert.Equal(Configuration.Language.en, new Configuration(settings).CurrentLanguage);
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            Configuration configuration = new Configuration(settings);
-            Assert.Equal(Configuration.Language.fr, configuration.CurrentLanguage);
+            Assert.Equal(Configuration.Language.fr, new Configuration(settings).CurrentLanguage);
 
-            configuration.CurrentLanguage = Configuration.Language.en;
-            configuration.RefreshInterval = 12;
-            configuration.Save();
+            SolleVia.Properties.Settings.Default.Url = server.BaseUrl;
+            client.Show();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                PropertiesForm form = Application.OpenForms.OfType<PropertiesForm>().FirstOrDefault();
+                if (form != null)
+                {
+                    timer.Stop();
+                    Configuration options = (Configuration)form.propertyGrid.SelectedObject;
+                    options.CurrentLanguage = Configuration.Language.en;
+                    options.RefreshInterval = 12;
+                    form.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            Call("optionsToolStripMenuItem_Click", null, EventArgs.Empty);
+            timer.Dispose();
 
             Assert.Equal(12000, client.refreshTimer.Interval);
             Assert.Equal("en", Thread.CurrentThread.CurrentCulture.Name);
+            typeof(UrlDialog).GetMethod("okButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new UrlDialog(), new object[] { null, EventArgs.Empty });
             SolleVia.Properties.Settings saved = new SolleVia.Properties.Settings();
             Assert.Equal("en", saved.Language);
             Assert.Equal(12, saved.RefreshInterval);

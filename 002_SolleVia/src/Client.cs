@@ -670,7 +670,7 @@ namespace SolleVia
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             PropertiesForm form = new PropertiesForm();
-            Configuration config = new Configuration(new SolleVia.Properties.Settings());
+            Configuration config = new Configuration(SolleVia.Properties.Settings.Default);
             form.propertyGrid.SelectedObject = config;
             form.ShowDialog();
         }
