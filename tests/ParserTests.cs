@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using BrabeTra;
+using TaldaLin;
+using TaldaLin.parsers.impl;
+using TaldaLin.reflection;
 using Xunit;
 
 namespace NagiosMap.Tests
@@ -75,6 +79,40 @@ namespace NagiosMap.Tests
 
             Assert.Equal("%CantOpenUrl%", mapError.Message);
             Assert.Equal("%CantOpenUrl%", statusError.Message);
+        }
+
+        [Fact]
+        public void EachOccurencerTakesEachSectionOnce()
+        {
+            List<object> sections = new List<object>();
+            EachOccurencer each = new EachOccurencer { BeginToken = "|", EndToken = "|" };
+            each.Processors.Add(new MethodInvoker { Name = "Add" });
+
+            each.Parse(new Context { Object = sections, Data = "|a| - |b| - |c" });
+            Assert.Equal(new[] { "a", "b", "c" }, sections);
+
+            sections.Clear();
+            each.BeginToken = "<";
+            each.EndToken = ">";
+            each.Parse(new Context { Object = sections, Data = "<a> <" });
+            Assert.Equal(new[] { "a", "" }, sections);
+        }
+
+        [Fact]
+        public void ObjectFactoryFindsTypesFromAnyWorkingFolderAndReportsFailures()
+        {
+            string folder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            try
+            {
+                Assert.IsType<Context>(ObjectFactory.GetInstance("TaldaLin.Context"));
+                Assert.Throws<MissingMethodException>(() => ObjectFactory.GetInstance("SolleVia.Configuration"));
+                Assert.Null(ObjectFactory.GetInstance("TaldaLin.NoSuchType"));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(folder);
+            }
         }
     }
 }

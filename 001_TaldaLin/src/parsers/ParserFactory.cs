@@ -220,8 +220,8 @@ namespace TaldaLin.parsers
 
                 EachOccurencer service = new EachOccurencer();
 
-                // Takes the text after each "'>" up to "&nb", so a line with several "'>" yields
-                // several sections, each split and set in turn.
+                // Takes the text after a "'>" up to the next "&nb"; a further "'>" before that
+                // "&nb" stays inside the section.
                 service.BeginToken = "'>";
                 service.EndToken = "&nb";
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace TaldaLin.reflection
 {
     /// <summary>
-    /// Creates objects by full type name, searching assembly files in the working folder and
+    /// Creates objects by full type name, searching assembly files in the folder of this library and
     /// caching the found type.
     /// </summary>
     public class ObjectFactory
@@ -38,27 +38,32 @@ namespace TaldaLin.reflection
             }
             
             /* Look for the type in each assembly file of the repository */
-            string[] fileEntries = Directory.GetFiles(DefaultDllRepository);
+            string[] fileEntries = Directory.GetFiles(executionPath + DefaultDllRepository);
 
             foreach (string fileName in fileEntries)
             {
                 try
                 {
                     // Files that are not assemblies throw here and are skipped.
-                    Assembly assembly = Assembly.Load(AssemblyName.GetAssemblyName(executionPath + fileName));
+                    Assembly assembly = Assembly.Load(AssemblyName.GetAssemblyName(fileName));
                     try
                     {
                         Type type = assembly.GetType(typeName);
                         if (type != null)
                         {
                             Types.Add(typeName, type);
-                            // Recursion now hits the cache and creates the instance.
-                            return GetInstance(typeName);
+                            break;
                         }
                     }
                     catch (Exception){}
                 }
                 catch (Exception){}
+            }
+            // Recursion hits the cache and creates the instance outside the search's catch, so a
+            // failing constructor reaches the caller.
+            if (Types.ContainsKey(typeName))
+            {
+                return GetInstance(typeName);
             }
             /* Type not found return null */
             return null;

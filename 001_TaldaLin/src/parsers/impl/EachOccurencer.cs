@@ -15,22 +15,22 @@ namespace TaldaLin.parsers.impl
         {
             int indexOfOpeningToken = 0;
             int indexOfClosingToken = 0;
-            // The search resumes just after the last begin token, so sections may overlap when the
-            // end token is missing.
+            // The search resumes just after the last end token, so the text between two sections
+            // is never taken as a section.
             while ((indexOfOpeningToken = context.Data.IndexOf(BeginToken,indexOfOpeningToken)) > -1)
             {   
                 indexOfOpeningToken = indexOfOpeningToken + BeginToken.Length;
 				indexOfClosingToken = context.Data.IndexOf( EndToken, indexOfOpeningToken);
 				if (indexOfClosingToken == -1)
 				{
-					// With no end token the section runs to the end of the data but leaves off the
-					// last character.
-					indexOfClosingToken = context.Data.Length -1;
+					// With no end token the section runs to the end of the data.
+					indexOfClosingToken = context.Data.Length;
 				}
                 Context rc = new Context();
                 rc.Object = context.Object;
                 rc.Data = context.Data.Substring(indexOfOpeningToken,
                                                 indexOfClosingToken - indexOfOpeningToken);
+                indexOfOpeningToken = Math.Min(indexOfClosingToken + EndToken.Length, context.Data.Length);
 
 
                 // All processors share one context per section, so a transformer's output reaches
