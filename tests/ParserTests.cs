@@ -79,6 +79,11 @@ namespace NagiosMap.Tests
 
             Assert.Equal("%CantOpenUrl%", mapError.Message);
             Assert.Equal("%CantOpenUrl%", statusError.Message);
+
+            mapError = Assert.Throws<Exception>(() => StatusMapParser.GetComputers("http://nagios.invalid/cgi-bin/statusmap.cgi?host=all", "", ""));
+            statusError = Assert.Throws<Exception>(() => StatusParser.GetComputers("http://nagios.invalid/cgi-bin/status.cgi?host=all", "", ""));
+            Assert.Equal("%CantOpenUrl%", mapError.Message);
+            Assert.Equal("%CantOpenUrl%", statusError.Message);
         }
 
         [Fact]

@@ -30,16 +30,24 @@ namespace BrabeTra
 					else if (ex.Status == WebExceptionStatus.ProtocolError)
 					{
 						// A ProtocolError such as a refused login is retried once with
-						// credentials; other statuses leave html null.
+						// credentials; other statuses are rethrown like a refused connection.
 						client.Credentials = new NetworkCredential(Login, Password);
 
 						html = client.DownloadString(url);
+					}
+					else
+					{
+						throw ex;
 					}
 				}
 			}
 			catch
 			{
 				throw new Exception("%CantOpenUrl%");
+			}
+			finally
+			{
+				client.Dispose();
 			}
 
 			IContext context = new Context();

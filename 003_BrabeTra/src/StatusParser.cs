@@ -29,17 +29,25 @@ namespace BrabeTra
 					}
 					else if (ex.Status == WebExceptionStatus.ProtocolError)
 					{
-						// One retry with credentials after a ProtocolError; other errors leave
-						// html null and parsing still runs.
+						// One retry with credentials after a ProtocolError; other errors are
+						// rethrown like a refused connection.
 						client.Credentials = new NetworkCredential(Login, Password);
 
 						html = client.DownloadString(url);
+					}
+					else
+					{
+						throw ex;
 					}
 				}
 			}
 			catch
 			{
 				throw new Exception("%CantOpenUrl%");
+			}
+			finally
+			{
+				client.Dispose();
 			}
 
 			IContext context = new Context();
