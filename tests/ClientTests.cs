@@ -59,9 +59,10 @@ namespace NagiosMap.Tests
             typeof(Client).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(client, arguments);
         }
 
-        private void Refresh()
+        private void Refresh(string handler = "refreshToolStripMenuItem_Click")
         {
-            Call("refreshToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(handler, null, EventArgs.Empty);
+            Assert.False(client.refreshTimer.Enabled, "no timer tick starts another refresh meanwhile");
             for (int i = 0; i < 200 && !client.refreshTimer.Enabled; i++)
             {
                 Thread.Sleep(25);
@@ -100,9 +101,14 @@ namespace NagiosMap.Tests
             Assert.Equal(client.Computers[1].StatusColor, web.FillColor);
             Assert.Equal(new[] { "HTTP", "PING" }, client.Computers[1].Services.Select(s => s.Name));
 
-            Refresh();
+            Refresh("refreshTimer_Tick");
             Assert.Equal(3, Flow.Nodes.Count());
             Assert.Equal(2, Flow.Items.OfType<Link>().Count());
+
+            server.StatusMap = server.StatusMap.Replace("<b>web-1</b>", "<b>web-2</b>");
+            Refresh();
+            Assert.Same(web, NodeOf("web-2"));
+            Assert.Contains("web-2", web.Text);
         }
 
         [Fact]
@@ -138,11 +144,22 @@ namespace NagiosMap.Tests
             Assert.Equal(new[] { second, third }, manager.Windows);
             second.Dispose();
             third.Dispose();
+
+            NotifyWindow exact = new NotifyWindow();
+            exact.Notify();
+            exact.FinalHeight = exact.Height + 30;
+            for (int i = 0; i < 400 && !exact.IsDisposed; i++)
+            {
+                Thread.Sleep(25);
+                Application.DoEvents();
+            }
+            Assert.True(exact.IsDisposed, "a popup that reaches its final size exactly holds, shrinks and closes");
         }
 
         [Fact]
         public void LayoutIsSymmetricThenSavedAndApplied()
         {
+            Call("saveLayoutToolStripMenuItem_Click", null, EventArgs.Empty);
             Refresh();
             Node nagios = Get<Node>("NagiosNode"), router = NodeOf("router1"), web = NodeOf("web-1");
             Assert.True(nagios.Location.Y + nagios.Size.Height < router.Location.Y);
@@ -159,6 +176,7 @@ namespace NagiosMap.Tests
             Assert.Equal(new PointF(300.5f, 40), web.Location);
 
             client.Computers = null;
+            Call("reloadLayoutToolStripMenuItem_Click", null, EventArgs.Empty);
             Refresh();
             Assert.Equal(new PointF(300.5f, 40), NodeOf("web-1").Location);
         }
@@ -174,6 +192,9 @@ namespace NagiosMap.Tests
             Assert.Equal("150%", zoom.Text);
             zoom.Text = "25%";
             Assert.Equal(0.25f, Flow.Zoom.Y);
+            zoom.Text = "x";
+            zoom.Text = "50";
+            Assert.Equal(0.5f, Flow.Zoom.X);
 
             zoom.SelectedIndex = 0;
             float right = Flow.Nodes.Max(n => n.Location.X + n.Size.Width) * Flow.Zoom.X;

@@ -228,6 +228,7 @@ namespace SolleVia
                         RedoLayout = false;
                         for (var i = 0; i < gotComputers.Count; i++)
                         {
+                            Computers[i].Host = gotComputers[i].Host;
                             Computers[i].Services = gotComputers[i].Services;
 
                             Computers[i].State = gotComputers[i].State;
@@ -475,6 +476,7 @@ namespace SolleVia
 
         private void refreshTimer_Tick(object sender, EventArgs e)
         {
+            refreshTimer.Enabled = false;
             Thread readThread = new Thread(new ThreadStart(RefreshComputers));
             readThread.Start();
         }
@@ -567,21 +569,21 @@ namespace SolleVia
                 }
                 else
                 {
-                    // Accepts "150%" or "150". Empty text or a lone "%" gives 0, which leaves the
-                    // zoom as it is.
+                    // Accepts "150%" or "150". Empty text, a lone "%" or text that is not a number
+                    // gives 0, which leaves the zoom as it is.
                     int zoom = 0;
                     if (zoomComboBox.Text.EndsWith("%"))
                     {
                         if (zoomComboBox.Text.Length > 1)
                         {
-                            zoom = int.Parse(zoomComboBox.Text.Substring(0, zoomComboBox.Text.Length - 1));
+                            int.TryParse(zoomComboBox.Text.Substring(0, zoomComboBox.Text.Length - 1), out zoom);
                         }
                     }
                     else
                     {
                         if (zoomComboBox.Text.Length > 0)
                         {
-                            zoom = int.Parse(zoomComboBox.Text);
+                            int.TryParse(zoomComboBox.Text, out zoom);
                         }
                     }
                     if (zoom != 0)
@@ -609,7 +611,7 @@ namespace SolleVia
         private void saveLayoutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Nothing is saved while there are no hosts.
-            if (Computers.Count == 0)
+            if (Computers == null || Computers.Count == 0)
             {
                 return;
             }
@@ -676,13 +678,13 @@ namespace SolleVia
         }
 
         /// <summary>
-        /// Applies the saved positions to the current nodes. If this server has no file, nothing
-        /// changes.
+        /// Applies the saved positions to the current nodes. If there are no hosts yet or this
+        /// server has no file, nothing changes.
         /// </summary>
         private void reloadLayoutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             String LayoutFilePath = GetLayoutFilePath();
-            if (File.Exists(LayoutFilePath))
+            if (Computers != null && Computers.Count > 0 && File.Exists(LayoutFilePath))
             {
                 LayoutUtil.ApplySavedLayout(LayoutFilePath, Computers, NagiosNode);
             }

@@ -77,8 +77,9 @@ namespace SolleVia.Notify
 			}
 			
 			// The last step is clamped to the final size, and growing ends here by starting the
-			// hold. With FinalHeight 100 the sizes run 3, 6 ... 99, then 102 is clamped to 100.
-			if (value > final)
+			// hold. With FinalHeight 100 the sizes run 3, 6 ... 99, then 102 is clamped to 100; a
+			// final size of 150 is reached exactly and holds too.
+			if (value >= final)
 			{
 				value = final;
 				holdingTimer.Enabled = true;
@@ -176,6 +177,9 @@ namespace SolleVia.Notify
 			SizeF size = new SizeF(FinalWidth - 6, FinalHeight - 6);
 			RectangleF rect = new RectangleF(point, size);
 			g.DrawString(this.Text, font, fontbrush, rect, format);
+			font.Dispose();
+			fontbrush.Dispose();
+			format.Dispose();
 
 			this.drawBorder(g);
 		}
