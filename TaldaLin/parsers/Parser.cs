@@ -33,7 +33,7 @@ namespace TaldaLin.parsers
 						(TaldaLin.transformers.ITransformer)processor;
 					// Transformer output replaces the shared data, so later processors see the
 					// changed text.
-					context.Data = transformer.Trandform(context.Data);
+					context.Data = transformer.Transform(context.Data);
 				}
 				if(processor is IParser)
 				{

@@ -6,6 +6,6 @@ namespace TaldaLin.transformers {
 	/// </summary>
 	public interface ITransformer : IProcessor
 	{
-		string Trandform(string source);
+		string Transform(string source);
 	}
 }

@@ -35,7 +35,7 @@ namespace TaldaLin.parsers.impl
                         TaldaLin.transformers.ITransformer transformer = (TaldaLin.transformers.ITransformer)processor;
                         // A transformer result is also handed to the parser branch, since a
                         // processor may be both.
-                        ctx.Data = transformer.Trandform(ctx.Data);
+                        ctx.Data = transformer.Transform(ctx.Data);
                     }
 
                         if (processor is IParser)

@@ -24,7 +24,7 @@ namespace TaldaLin.parsers.impl
                         TaldaLin.transformers.ITransformer transformer =
                                         (TaldaLin.transformers.ITransformer)processor;
                         // Transformed text carries on to later processors only for this line.
-                        contents = transformer.Trandform(contents);
+                        contents = transformer.Transform(contents);
                     }
                     if (processor is IParser)
                     {

@@ -41,7 +41,7 @@ namespace TaldaLin.parsers.impl
                     {
                         TaldaLin.transformers.ITransformer transformer = 
                                         (TaldaLin.transformers.ITransformer)processor;
-                        rc.Data = transformer.Trandform(rc.Data);
+                        rc.Data = transformer.Transform(rc.Data);
                     }
                     if(processor is IParser)
                     {

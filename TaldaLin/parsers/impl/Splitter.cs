@@ -46,7 +46,7 @@ namespace TaldaLin.parsers.impl
                 if (processor is TaldaLin.transformers.ITransformer)
                 {
                     TaldaLin.transformers.ITransformer transformer = (TaldaLin.transformers.ITransformer)processor;
-                    ctx.Data = transformer.Trandform(ctx.Data);
+                    ctx.Data = transformer.Transform(ctx.Data);
                 }
 
                  if (processor is IParser)

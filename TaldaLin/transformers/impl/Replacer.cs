@@ -16,7 +16,7 @@ namespace TaldaLin.transformers.impl
             set { argument = value; }
         }
 
-        public string Trandform(string source)
+        public string Transform(string source)
         {
             // Throws when SearchString is null or empty.
             string rc = source.Replace(SearchString, ReplaceString);
