@@ -9,12 +9,12 @@ namespace TaldaLin.parsers
     /// </summary>
     public class AParser : IParser
     {
-        private IList<IProcessor> processor = new List<IProcessor>();
+        private IList<IProcessor> processors = new List<IProcessor>();
         public int argument = -1;
 
         public IList<IProcessor> Processors
         {
-            get { return processor; }
+            get { return processors; }
         }
 
         public virtual void Parse(IContext context){}

@@ -381,11 +381,11 @@ namespace TaldaLin.parsers
                 finalReplacer.Argument = 1;
                 mainParser.Processors.Add(finalReplacer);
 
-                TaldaLin.transformers.impl.Replacer finalReplacer_2 = new TaldaLin.transformers.impl.Replacer();
-                finalReplacer_2.SearchString = "<br>";
-                finalReplacer_2.ReplaceString = "";
-                finalReplacer_2.Argument = 1;
-                mainParser.Processors.Add(finalReplacer_2);
+                TaldaLin.transformers.impl.Replacer lineBreakReplacer = new TaldaLin.transformers.impl.Replacer();
+                lineBreakReplacer.SearchString = "<br>";
+                lineBreakReplacer.ReplaceString = "";
+                lineBreakReplacer.Argument = 1;
+                mainParser.Processors.Add(lineBreakReplacer);
 
 
                 // Each line is split on ":" and matched by its label in slot 0; the value in slot
@@ -429,15 +429,15 @@ namespace TaldaLin.parsers
                 caserState.Processors.Add(computerState);
 
 
-                TaldaLin.parsers.impl.Caser caserAddres = new TaldaLin.parsers.impl.Caser();
-                caserAddres.Argument = 0;
-                caserAddres.Value = "Address";
+                TaldaLin.parsers.impl.Caser caserAddress = new TaldaLin.parsers.impl.Caser();
+                caserAddress.Argument = 0;
+                caserAddress.Value = "Address";
 
                 TaldaLin.parsers.impl.PropertyInvoker computerIp = new TaldaLin.parsers.impl.PropertyInvoker();
                 computerIp.Name = "Ip";
                 computerIp.Argument = 1;
 
-                caserAddres.Processors.Add(computerIp);
+                caserAddress.Processors.Add(computerIp);
 
 
                 TaldaLin.parsers.impl.Caser caserParent = new TaldaLin.parsers.impl.Caser();
@@ -464,7 +464,7 @@ namespace TaldaLin.parsers
                 splitter.Processors.Add(caserName);
                 splitter.Processors.Add(caserAlias);
                 splitter.Processors.Add(caserState);
-                splitter.Processors.Add(caserAddres);
+                splitter.Processors.Add(caserAddress);
                 splitter.Processors.Add(caserParent);
                 splitter.Processors.Add(caserServices);
 

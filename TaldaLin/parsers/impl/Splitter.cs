@@ -11,12 +11,12 @@ namespace TaldaLin.parsers.impl
     public class Splitter : IParser
     {
         public string CharsString;
-        private IList<IProcessor> processor = new List<IProcessor>();
+        private IList<IProcessor> processors = new List<IProcessor>();
         public int argument = -1;
 
         public IList<IProcessor> Processors
         {
-            get { return processor; }
+            get { return processors; }
         }
 
         public int Argument

@@ -19,8 +19,7 @@ namespace TaldaLin.transformers.impl
         public string Transform(string source)
         {
             // Throws when SearchString is null or empty.
-            string rc = source.Replace(SearchString, ReplaceString);
-            return rc;
+            return source.Replace(SearchString, ReplaceString);
         }
     }
 }
