@@ -119,8 +119,7 @@ namespace BrabeTra
 					int green = 255 * Status[OK] / total;
 					green += 106 * Status[WARNING] / total;
 					int blue = 0;
-					Color c = Color.FromArgb(red, green, blue);
-					return c;
+					return Color.FromArgb(red, green, blue);
 				}
 			}
 		}

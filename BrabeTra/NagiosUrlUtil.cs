@@ -6,10 +6,10 @@ namespace BrabeTra
 	{
 		private static List<string> recentlyOpenUrls = new List<string>();
 
-		public static void AddRecentlyOpenUrl(string p)
+		public static void AddRecentlyOpenUrl(string url)
 		{
-			recentlyOpenUrls.Remove(p);
-			recentlyOpenUrls.Insert(0, p);
+			recentlyOpenUrls.Remove(url);
+			recentlyOpenUrls.Insert(0, url);
 		}
 		
 		/// <summary>
@@ -17,9 +17,7 @@ namespace BrabeTra
 		/// </summary>
 		public static IList<string> GetRecentlyOpenUrls()
 		{
-		
-			IList<string> urls = new List<string>(recentlyOpenUrls);
-			return urls;
+			return new List<string>(recentlyOpenUrls);
 		}
 	}
 }

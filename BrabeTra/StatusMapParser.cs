@@ -8,7 +8,7 @@ namespace BrabeTra
 {
 	public class StatusMapParser
 	{
-		public static IList<Computer> GetComputers(string url, string Login, string Password)
+		public static IList<Computer> GetComputers(string url, string login, string password)
 		{
 			List<Computer> computers = new List<Computer>();
 			WebClient client = new System.Net.WebClient();
@@ -31,7 +31,7 @@ namespace BrabeTra
 					{
 						// A ProtocolError such as a refused login is retried once with
 						// credentials; other statuses are rethrown like a refused connection.
-						client.Credentials = new NetworkCredential(Login, Password);
+						client.Credentials = new NetworkCredential(login, password);
 
 						html = client.DownloadString(url);
 					}

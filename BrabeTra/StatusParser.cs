@@ -8,7 +8,7 @@ namespace BrabeTra
 {
 	public class StatusParser
 	{
-		public static IList<Computer> GetComputers(string url, string Login, string Password)
+		public static IList<Computer> GetComputers(string url, string login, string password)
 		{
 			List<Computer> computers = new List<Computer>();
 			WebClient client = new System.Net.WebClient();
@@ -31,7 +31,7 @@ namespace BrabeTra
 					{
 						// One retry with credentials after a ProtocolError; other errors are
 						// rethrown like a refused connection.
-						client.Credentials = new NetworkCredential(Login, Password);
+						client.Credentials = new NetworkCredential(login, password);
 
 						html = client.DownloadString(url);
 					}
