@@ -42,14 +42,14 @@ namespace SolleVia {
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom10ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom25ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom50ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom100ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom200ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -83,7 +83,7 @@ namespace SolleVia {
             this.fileToolStripMenuItem,
             this.editToolStripMenuItem,
             this.toolsToolStripMenuItem,
-            this.toolStripMenuItem1});
+            this.helpToolStripMenuItem});
             resources.ApplyResources(this.menuStrip, "menuStrip");
             this.menuStrip.Name = "menuStrip";
             // 
@@ -170,43 +170,43 @@ namespace SolleVia {
             // zoomToolStripMenuItem
             // 
             this.zoomToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem6,
-            this.toolStripMenuItem7});
+            this.zoom10ToolStripMenuItem,
+            this.zoom25ToolStripMenuItem,
+            this.zoom50ToolStripMenuItem,
+            this.zoom100ToolStripMenuItem,
+            this.zoom200ToolStripMenuItem});
             this.zoomToolStripMenuItem.Name = "zoomToolStripMenuItem";
             resources.ApplyResources(this.zoomToolStripMenuItem, "zoomToolStripMenuItem");
             // 
-            // toolStripMenuItem3
+            // zoom10ToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            resources.ApplyResources(this.toolStripMenuItem3, "toolStripMenuItem3");
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.zoom10ToolStripMenuItem.Name = "zoom10ToolStripMenuItem";
+            resources.ApplyResources(this.zoom10ToolStripMenuItem, "zoom10ToolStripMenuItem");
+            this.zoom10ToolStripMenuItem.Click += new System.EventHandler(this.zoom10ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // zoom25ToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            resources.ApplyResources(this.toolStripMenuItem4, "toolStripMenuItem4");
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.zoom25ToolStripMenuItem.Name = "zoom25ToolStripMenuItem";
+            resources.ApplyResources(this.zoom25ToolStripMenuItem, "zoom25ToolStripMenuItem");
+            this.zoom25ToolStripMenuItem.Click += new System.EventHandler(this.zoom25ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // zoom50ToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            resources.ApplyResources(this.toolStripMenuItem5, "toolStripMenuItem5");
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.zoom50ToolStripMenuItem.Name = "zoom50ToolStripMenuItem";
+            resources.ApplyResources(this.zoom50ToolStripMenuItem, "zoom50ToolStripMenuItem");
+            this.zoom50ToolStripMenuItem.Click += new System.EventHandler(this.zoom50ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem6
+            // zoom100ToolStripMenuItem
             // 
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            resources.ApplyResources(this.toolStripMenuItem6, "toolStripMenuItem6");
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
+            this.zoom100ToolStripMenuItem.Name = "zoom100ToolStripMenuItem";
+            resources.ApplyResources(this.zoom100ToolStripMenuItem, "zoom100ToolStripMenuItem");
+            this.zoom100ToolStripMenuItem.Click += new System.EventHandler(this.zoom100ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem7
+            // zoom200ToolStripMenuItem
             // 
-            this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-            resources.ApplyResources(this.toolStripMenuItem7, "toolStripMenuItem7");
-            this.toolStripMenuItem7.Click += new System.EventHandler(this.toolStripMenuItem7_Click);
+            this.zoom200ToolStripMenuItem.Name = "zoom200ToolStripMenuItem";
+            resources.ApplyResources(this.zoom200ToolStripMenuItem, "zoom200ToolStripMenuItem");
+            this.zoom200ToolStripMenuItem.Click += new System.EventHandler(this.zoom200ToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -221,12 +221,12 @@ namespace SolleVia {
             resources.ApplyResources(this.optionsToolStripMenuItem, "optionsToolStripMenuItem");
             this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // helpToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.aboutToolStripMenuItem});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            resources.ApplyResources(this.helpToolStripMenuItem, "helpToolStripMenuItem");
             // 
             // aboutToolStripMenuItem
             // 
@@ -406,14 +406,14 @@ namespace SolleVia {
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zoomToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem zoom10ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zoom25ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zoom50ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zoom100ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zoom200ToolStripMenuItem;
         private System.Windows.Forms.Timer clockTimer;
         private System.Windows.Forms.ComboBox zoomComboBox;
         private System.Windows.Forms.ToolTip toolTip;

@@ -449,27 +449,27 @@ namespace SolleVia
             about.ShowDialog();
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void zoom10ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeZoom(10);
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void zoom25ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeZoom(25);
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void zoom50ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeZoom(50);
         }
 
-        private void toolStripMenuItem6_Click(object sender, EventArgs e)
+        private void zoom100ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeZoom(100);
         }
 
-        private void toolStripMenuItem7_Click(object sender, EventArgs e)
+        private void zoom200ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ChangeZoom(200);
         }
