@@ -147,14 +147,14 @@ namespace SolleVia
             // one exists, otherwise a symmetric layout is applied.
             if (RedoLayout)
             {
-                String LayoutFilePath = GetLayoutFilePath();
-                if (File.Exists(LayoutFilePath))
+                String layoutFilePath = GetLayoutFilePath();
+                if (File.Exists(layoutFilePath))
                 {
-                    LayoutUtil.ApplySavedLayout(LayoutFilePath, Computers, NagiosNode);
+                    LayoutUtil.ApplySavedLayout(layoutFilePath, Computers, NagiosNode);
                 }
                 else
                 {
-                    LayoutUtil.ApplySymetricLayout(this.flow);
+                    LayoutUtil.ApplySymmetricLayout(this.flow);
                 }
             }
 
@@ -683,16 +683,16 @@ namespace SolleVia
         /// </summary>
         private void reloadLayoutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            String LayoutFilePath = GetLayoutFilePath();
-            if (Computers != null && Computers.Count > 0 && File.Exists(LayoutFilePath))
+            String layoutFilePath = GetLayoutFilePath();
+            if (Computers != null && Computers.Count > 0 && File.Exists(layoutFilePath))
             {
-                LayoutUtil.ApplySavedLayout(LayoutFilePath, Computers, NagiosNode);
+                LayoutUtil.ApplySavedLayout(layoutFilePath, Computers, NagiosNode);
             }
         }
 
         private void resetLayoutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LayoutUtil.ApplySymetricLayout(flow);
+            LayoutUtil.ApplySymmetricLayout(flow);
         }
 
         private void changeMonitoringUrlToolStripMenuItem_Click(object sender, EventArgs e)

@@ -8,7 +8,7 @@ namespace SolleVia.Notify
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Timer growingTimer;
 		private System.Windows.Forms.Timer holdingTimer;
-		private System.Windows.Forms.Timer squizzingTimer;
+		private System.Windows.Forms.Timer shrinkingTimer;
 
 		/// <summary>
 		/// Clean up any resources being used.
@@ -34,7 +34,7 @@ namespace SolleVia.Notify
 			this.components = new System.ComponentModel.Container();
 			this.growingTimer = new System.Windows.Forms.Timer(this.components);
 			this.holdingTimer = new System.Windows.Forms.Timer(this.components);
-			this.squizzingTimer = new System.Windows.Forms.Timer(this.components);
+			this.shrinkingTimer = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			//
 			// growingTimer
@@ -47,10 +47,10 @@ namespace SolleVia.Notify
 			this.holdingTimer.Interval = 2000;
 			this.holdingTimer.Tick += new System.EventHandler(this.holdingTimer_Tick);
 			//
-			// squizzingTimer
+			// shrinkingTimer
 			//
-			this.squizzingTimer.Interval = 25;
-			this.squizzingTimer.Tick += new System.EventHandler(this.squizzingTimer_Tick);
+			this.shrinkingTimer.Interval = 25;
+			this.shrinkingTimer.Tick += new System.EventHandler(this.shrinkingTimer_Tick);
 			//
 			// NotifyWindow
 			//

@@ -111,12 +111,12 @@ namespace SolleVia.Notify
 		{
 			// The hold fires once, then hands over to shrinking.
 			holdingTimer.Enabled = false;
-			squizzingTimer.Enabled = true;
+			shrinkingTimer.Enabled = true;
 		}
 
-		private void squizzingTimer_Tick(object sender, EventArgs e)
+		private void shrinkingTimer_Tick(object sender, EventArgs e)
 		{
-			squizzingTimer.Enabled = false;
+			shrinkingTimer.Enabled = false;
 
 			int value = 0;
 
@@ -151,7 +151,7 @@ namespace SolleVia.Notify
 			}
 
 			this.Invalidate();
-			squizzingTimer.Enabled = true;
+			shrinkingTimer.Enabled = true;
 		}
 
 		protected override void OnPaintBackground(PaintEventArgs e)

@@ -78,9 +78,9 @@ namespace SolleVia.Notify
 		/// Removing a window makes later windows move down one slot for the next position lookup.
 		/// Windows that are already shown do not move.
 		/// </summary>
-		private void OnCloseNotifyWindow(object Object, FormClosedEventArgs args)
+		private void OnCloseNotifyWindow(object sender, FormClosedEventArgs args)
 		{
-			Windows.Remove((NotifyWindow)Object);
+			Windows.Remove((NotifyWindow)sender);
 		}
 	}
 }

@@ -52,7 +52,7 @@ namespace SolleVia.Utils
         /// Puts the first node (the Nagios node) on top, then each row one link further from it,
         /// every row centred; nodes that no link reaches make the last row.
         /// </summary>
-        public static void ApplySymetricLayout(AddFlow flow)
+        public static void ApplySymmetricLayout(AddFlow flow)
         {
             List<Node> nodes = flow.Nodes.ToList();
             if (nodes.Count == 0)
